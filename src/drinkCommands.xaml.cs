@@ -19,7 +19,7 @@ namespace makeDrink
         private void firstClick(object sender, RoutedEventArgs e)
         {
             StringBuilder sb = new StringBuilder(value);
-            int num = int.Parse((sender as Button).Name.Substring("DrinkButton".Length).ToString());
+            int num = int.Parse((sender as Button).Name.Substring("DrinkButton".Length));
             num--;
             if ((sender as Button).Background == Brushes.LightGray)
             {
@@ -114,7 +114,7 @@ namespace makeDrink
         private void regularClick(object sender, RoutedEventArgs e)
         {
             StringBuilder sb = new StringBuilder(value);
-            int num = int.Parse((sender as Button).Name.Substring("DrinkButton".Length).ToString());
+            int num = int.Parse((sender as Button).Name.Substring("DrinkButton".Length));
             num--;
             if ((sender as Button).Background == Brushes.LightGray)
             {

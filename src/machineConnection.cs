@@ -92,7 +92,7 @@ namespace makeDrink
         {
             try
             {
-                DataReceived = oSerialPort.ReadLine().ToString();
+                DataReceived = oSerialPort.ReadLine();
                 return DataReceived;
             }
             catch { return ""; }
