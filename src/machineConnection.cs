@@ -38,7 +38,7 @@ namespace makeDrink
             else if (sParity == "space") { oSerialPort.Parity = Parity.Space; }
             else { oSerialPort.Parity = Parity.None; }
             if (iStopBits == 0) { oSerialPort.StopBits = StopBits.None; }
-            else if (iStopBits == (float)1.5) { oSerialPort.StopBits = StopBits.OnePointFive; }
+            else if (iStopBits == 1.5) { oSerialPort.StopBits = StopBits.OnePointFive; }
             else if (iStopBits == 2) { oSerialPort.StopBits = StopBits.Two; }
             else { oSerialPort.StopBits = StopBits.One; }
         }
